@@ -11,7 +11,7 @@ public static class Scene
     MonoBehaviour.behaviours.Clear();
     MonoBehaviour.coroutines.Clear();
     new GameObject().AddComponent<GameManager>().playerObjects
-      .AddRange(players.Select(position => new GameObject { transform = { position = position } }));
+      .AddRange(players.Select(at => new GameObject { transform = { position = at } }));
     var camera = new GameObject();
     camera.AddComponent<EZCameraShake.CameraShaker>();
     return (camera.AddComponent<CameraFollow>(("offset", new Vector3(0, 1, -1)), ("zoomMultiplier", 3f),
@@ -24,8 +24,7 @@ public static class Scene
     Time.deltaTime = 1 / 60f;
     for (int frame = 0; frame < MathF.Round(seconds * 60); frame++)
     {
-      foreach (var behaviour in MonoBehaviour.behaviours)
-        behaviour.Call("Update");
+      MonoBehaviour.behaviours.ForEach(behaviour => behaviour.Call("Update"));
       MonoBehaviour.coroutines.RemoveAll(routine => !routine.MoveNext());
     }
   }

@@ -43,10 +43,10 @@ namespace UnityEngine
   {
     public Transform transform = new();
 
-    public T AddComponent<T>(params (string name, object value)[] serializedFields) where T : MonoBehaviour, new()
+    public T AddComponent<T>(params (string name, object value)[] fields) where T : MonoBehaviour, new()
     {
       var component = new T { gameObject = this };
-      foreach (var (name, value) in serializedFields)
+      foreach (var (name, value) in fields)
         typeof(T).GetField(name, Instance | NonPublic)!.SetValue(component, value);
       MonoBehaviour.behaviours.Add(component);
       component.Call("Awake");
